@@ -1,0 +1,147 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace Oblaza.Web
+{
+    public partial class UpdateTeacherInfo : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                bingdingInfo();
+            }
+        }
+        private void bingdingInfo()
+        {
+            Oblaza.BLL.TeacherInfo bll = new BLL.TeacherInfo();
+            Oblaza.Model.TeacherInfo model = new Model.TeacherInfo();
+          
+            model = bll.GetModel(Request.QueryString["zjh"]);
+            if (model != null)
+            {
+
+                Txt_xm.Text = model.XM;
+                rl_xb.SelectedValue = model.XB;
+                Txt_csrq.Text = model.CSRQ ;
+                dp_mz.SelectedValue = model.MZ;
+                dp_gj.SelectedValue = model.GJDQ;
+                dp_zzmm.SelectedValue = model.ZZMM;
+                dp_zjlx.SelectedValue = model.SFZJLX;
+                Txt_zjh.Text = model.SFZJH;
+
+                dp_zgxl.SelectedValue = model.ZGXL;
+                Txt_xlyx.Text = model.HDZGXL;
+                dp_zgxw.SelectedValue = model.ZGXW;
+                Txt_xwyx.Text = model.HDZGXW;
+                Txt_cjgz.Text=model.CJGZNY ;
+                dp_gwlb.SelectedValue = model.GWLB;
+                dp_gwdj.SelectedValue = model.GWDJ;
+                dp_xzzw.SelectedValue = model.XZZW;
+                dp_sfzb.SelectedValue = model.SFZB ;
+                dp_qdht.SelectedValue = model.QDHTQK ;
+                Txt_pjgz.Text=model.YPJGZ;
+                SetChecked(model.WXYJ, cl_wxyj);
+
+                dp_jszgzl.SelectedValue = model.JSZGZZL;
+                dp_rjxd.SelectedValue = model.ZYRKXD ;
+                dp_pthdj.SelectedValue = model.PTHDJ ;
+                Txt_cjqsny.Text=model.CJQSNY;
+                SetChecked(model.RJKC, cl_rjkc);
+                dp_zyjszw.SelectedValue = model.ZYJSZW ;
+                rl_sfqrz.SelectedValue = model.SFQRZ;
+
+                SetChecked(model.JSPXQK, cl_pxqk);
+                dp_mfsfs.SelectedValue = model.MFSFS;
+                dp_tg.SelectedValue = model.TGJS;
+
+            }
+        }
+
+        protected void btn_ok_Click(object sender, EventArgs e)
+        {
+            Oblaza.BLL.TeacherInfo bll = new Oblaza.BLL.TeacherInfo();
+            Oblaza.Model.TeacherInfo model = new Oblaza.Model.TeacherInfo();
+            //教师详细资料
+            model.XM = Txt_xm.Text.Trim().ToString();
+            model.XB = rl_xb.SelectedValue.ToString();
+            model.CSRQ = Txt_csrq.Text.Trim().ToString();
+            model.MZ = dp_mz.SelectedValue.ToString();
+            model.GJDQ = dp_gj.SelectedValue.ToString();
+            model.ZZMM = dp_zzmm.SelectedValue.ToString();
+            model.SFZJLX = dp_zjlx.SelectedValue.ToString();
+            model.SFZJH = Txt_zjh.Text.Trim().ToString();
+
+            model.ZGXL = dp_zgxl.SelectedValue.ToString();
+            model.HDZGXL = Txt_xlyx.Text.Trim().ToString();
+            model.ZGXW = dp_zgxw.SelectedValue.ToString();
+            model.HDZGXW = Txt_xwyx.Text.ToString();
+            model.CJGZNY = Txt_cjgz.Text.Trim().ToString();
+            model.GWLB = dp_gwlb.SelectedValue.ToString();
+            model.GWDJ = dp_gwdj.SelectedValue.ToString();
+            model.XZZW = dp_xzzw.SelectedValue.ToString();
+            model.SFZB = dp_sfzb.SelectedValue.ToString();
+            model.QDHTQK = dp_qdht.SelectedValue.ToString();
+            model.YPJGZ = Txt_pjgz.Text.Trim().ToString();
+            model.WXYJ = GetChecked(cl_wxyj, "，");
+
+            model.JSZGZZL = dp_jszgzl.SelectedValue.ToString();
+            model.ZYRKXD = dp_rjxd.SelectedValue.ToString();
+            model.PTHDJ = dp_pthdj.SelectedValue.ToString();
+            model.CJQSNY = Txt_cjqsny.Text.Trim().ToString();
+            model.RJKC = GetChecked(cl_rjkc, "，");
+            model.ZYJSZW = dp_zyjszw.SelectedValue.ToString();
+            model.SFQRZ = rl_sfqrz.SelectedValue.ToString();
+            model.JSPXQK = GetChecked(cl_pxqk, "，");
+            model.MFSFS = dp_mfsfs.SelectedValue.ToString();
+            model.TGJS = dp_tg.SelectedValue.ToString();
+
+            if (bll.Update(model))
+            {
+                Oblaza.Common.Function.Alert("修改成功！", this);
+            }
+            else
+            {
+                Oblaza.Common.Function.Alert("修改失败！请重试！", this);
+            }
+
+        }
+
+        #region 复选框
+        public static string GetChecked(CheckBoxList checkList, string separator)
+        {
+            string temp = "";
+            for (int i = 0; i < checkList.Items.Count; i++)
+            {
+                if (checkList.Items[i].Selected)
+                {
+                    temp += (checkList.Items[i].Value + separator);
+                }
+            }
+            if (temp.Length == 0)
+            {
+                return temp;
+            }
+            return temp.Substring(0, temp.Length - 1);
+        }
+
+        public static void SetChecked(string checkstr, CheckBoxList checkList)
+        {
+            string[] strs = checkstr.Split('，');
+            for (int i = 0; i < strs.Length; i++)
+            {
+                for (int j = 0; j < checkList.Items.Count; j++)
+                {
+                    if ((strs[i].Trim() == checkList.Items[j].Value.Trim())) checkList.Items[j].Selected = true;
+                }
+            }
+        }
+        #endregion
+
+    }
+}
