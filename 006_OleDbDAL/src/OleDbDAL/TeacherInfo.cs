@@ -238,7 +238,6 @@ namespace Oblaza.OleDbDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from TeacherInfo ");
-			strSql.Append(" where ");
 			OleDbParameter[] parameters = {
 			};
 
