@@ -95,6 +95,17 @@ namespace Oblaza.Web.Tests
             Assert.Equal("张老师", RowOf(await Get("ViewTeacherInfo.aspx"), zjh)[0]);
         }
 
+        [Fact]
+        public async Task Validators_stop_an_empty_or_malformed_id_with_their_message()
+        {
+            (string html, _) = await Submit("findInfo.aspx", new() { ["Txt_zjh"] = "" });
+            Assert.Contains(">请填写身份证件号</span>", html);
+            (html, _) = await Submit("findInfo.aspx", new() { ["Txt_zjh"] = "11010119900101123x" });
+            Assert.Contains(">身份证件号应为18位</span>", html);
+            (html, _) = await Submit("findInfo.aspx", new() { ["Txt_zjh"] = "11010119900101123X" });
+            Assert.DoesNotContain("身份证件号应为18位", html);
+        }
+
         private async Task<string> Get(string url) => await (await http.GetAsync(url)).Content.ReadAsStringAsync();
 
         // 取页面的表单，改动用户填的字段，点 btn_ok 回发；返回回答和最后到达的地址
