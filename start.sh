@@ -7,6 +7,6 @@ run=$(mktemp -d)
 dotnet build Oblaza.slnx -nologo -v q
 [ -f "$web/App_Data/TeacherInfo.db" ] || sqlite3 "$web/App_Data/TeacherInfo.db" < "$web/App_Data/TeacherInfo.sql"
 fastcgi-mono-server4 /applications=/:"$web" /socket=unix:"$run/fcgi.sock" &
-trap 'kill $!' EXIT
+trap 'kill $!; rm -rf "$run"' EXIT
 sed "s|@PORT@|${PORT:-8080}|; s|@RUN@|$run|; s|@WEB@|$web|" nginx.conf > "$run/nginx.conf"
 nginx -e stderr -p "$run" -c "$run/nginx.conf"

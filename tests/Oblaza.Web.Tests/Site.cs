@@ -22,7 +22,11 @@ namespace Oblaza.Web.Tests
             start = Process.Start(psi);
             for (DateTime until = DateTime.Now.AddMinutes(3); ; Thread.Sleep(1000))
             {
-                if (start.HasExited || DateTime.Now > until) throw new Exception("站点未能启动");
+                if (start.HasExited || DateTime.Now > until)
+                {
+                    Dispose();  // 未启动时 xunit 不会调用 Dispose：原有数据库也要放回
+                    throw new Exception("站点未能启动");
+                }
                 try { if (Http.GetAsync("ViewTeacherInfo.aspx").Result.IsSuccessStatusCode) break; }
                 catch (AggregateException) { }
             }
@@ -31,6 +35,7 @@ namespace Oblaza.Web.Tests
         public void Dispose()
         {
             start.Kill(true);
+            start.WaitForExit();
             File.Delete(Db);
             if (File.Exists(Db + ".bak")) File.Move(Db + ".bak", Db);
         }
