@@ -20,9 +20,9 @@ namespace Oblaza.IDAL
 		/// </summary>
 		bool Update(Oblaza.Model.TeacherInfo model);
 		/// <summary>
-		/// 删除数据
+		/// 删除一条数据
 		/// </summary>
-		bool Delete();
+		bool Delete(string SFZJH);
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>

@@ -45,7 +45,7 @@ namespace Oblaza.OleDbDAL
         /// 执行无结果集查询
         /// </summary>
         /// <param name="SQLStrList">sql语句(key:sql 语句,value:参数)</param>
-        public static int ExecuteTransaction(Hashtable SQLStrList)
+        public static int ExecuteTransaction(System.Collections.Specialized.OrderedDictionary SQLStrList)
         {
             using (OleDbConnection conn = new OleDbConnection(_conStr))
             {

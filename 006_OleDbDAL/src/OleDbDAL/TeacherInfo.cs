@@ -234,12 +234,14 @@ namespace Oblaza.OleDbDAL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		public bool Delete()
+		public bool Delete(string SFZJH)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from TeacherInfo ");
+			strSql.Append(" where SFZJH=@SFZJH ");
 			OleDbParameter[] parameters = {
-			};
+					new OleDbParameter("@SFZJH", OleDbType.VarChar,255)			};
+			parameters[0].Value = SFZJH;
 
             int cmdresult;
             cmdresult = Oblaza.OleDbDAL.OleDbHelper.ExecuteNonQuery(strSql.ToString(), parameters);

@@ -31,9 +31,9 @@ namespace Oblaza.BLL
 		{
 			return dal.Update(model);
 		}
-		public bool Delete()
+		public bool Delete(string SFZJH)
 		{
-			return dal.Delete();
+			return dal.Delete(SFZJH);
 		}
 		public DataTable GetAllList()
 		{
