@@ -8,7 +8,7 @@ namespace Oblaza.Web.Tests
     public sealed class Site : IDisposable
     {
         public static readonly string Root = FindRoot(AppContext.BaseDirectory);
-        public static readonly string Db = Path.Combine(Root, "007_OblazaWeb/src/Oblaza.Web/App_Data/TeacherInfo.db");
+        public static readonly string Db = Path.Combine(Root, "Oblaza.Web/App_Data/TeacherInfo.db");
         public readonly HttpClient Http;
         private readonly Process start;
 
