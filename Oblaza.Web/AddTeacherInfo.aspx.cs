@@ -20,51 +20,50 @@ namespace Oblaza.Web
             Oblaza.BLL.TeacherInfo bll = new Oblaza.BLL.TeacherInfo();
             Oblaza.Model.TeacherInfo model = new Oblaza.Model.TeacherInfo();
 
-            bool i_exist = bll.Exists(Txt_zjh.Text.Trim().ToString());
+            bool i_exist = bll.Exists(Txt_zjh.Text.Trim());
             if (i_exist == true)
             {
-                Oblaza.Common.Function.AlertAndGotoUrl("该证件号已登记！请修改个人信息！", "UpdateTeacherInfo.aspx?zjh="+Txt_zjh.Text.Trim().ToString(), this);
+                Oblaza.Common.Function.AlertAndGotoUrl("该证件号已登记！请修改个人信息！", "UpdateTeacherInfo.aspx?zjh="+Txt_zjh.Text.Trim(), this);
             }
             else
             {
                 // 有资格添加
                 //教师详细资料
-                model.XM = Txt_xm.Text.Trim().ToString();
-                model.XB = rl_xb.SelectedValue.ToString();
-                model.CSRQ = Txt_csrq.Text.Trim().ToString();
-                model.MZ = dp_mz.SelectedValue.ToString();
-                model.GJDQ = dp_gj.SelectedValue.ToString();
-                model.ZZMM = dp_zzmm.SelectedValue.ToString();
-                model.SFZJLX = dp_zjlx.SelectedValue.ToString();
-                model.SFZJH = Txt_zjh.Text.Trim().ToString();
+                model.XM = Txt_xm.Text.Trim();
+                model.XB = rl_xb.SelectedValue;
+                model.CSRQ = Txt_csrq.Text.Trim();
+                model.MZ = dp_mz.SelectedValue;
+                model.GJDQ = dp_gj.SelectedValue;
+                model.ZZMM = dp_zzmm.SelectedValue;
+                model.SFZJLX = dp_zjlx.SelectedValue;
+                model.SFZJH = Txt_zjh.Text.Trim();
 
-                model.ZGXL = dp_zgxl.SelectedValue.ToString();
-                model.HDZGXL = Txt_xlyx.Text.Trim().ToString();
-                model.ZGXW = dp_zgxw.SelectedValue.ToString();
-                model.HDZGXW = Txt_xwyx.Text.ToString();
-                model.CJGZNY = Txt_cjgz.Text.Trim().ToString();
-                model.GWLB = dp_gwlb.SelectedValue.ToString();
-                model.GWDJ = dp_gwdj.SelectedValue.ToString();
-                model.XZZW = dp_xzzw.SelectedValue.ToString();
-                model.SFZB = dp_sfzb.SelectedValue.ToString();
-                model.QDHTQK = dp_qdht.SelectedValue.ToString();
-                model.YPJGZ = Txt_pjgz.Text.Trim().ToString();
+                model.ZGXL = dp_zgxl.SelectedValue;
+                model.HDZGXL = Txt_xlyx.Text.Trim();
+                model.ZGXW = dp_zgxw.SelectedValue;
+                model.HDZGXW = Txt_xwyx.Text;
+                model.CJGZNY = Txt_cjgz.Text.Trim();
+                model.GWLB = dp_gwlb.SelectedValue;
+                model.GWDJ = dp_gwdj.SelectedValue;
+                model.XZZW = dp_xzzw.SelectedValue;
+                model.SFZB = dp_sfzb.SelectedValue;
+                model.QDHTQK = dp_qdht.SelectedValue;
+                model.YPJGZ = Txt_pjgz.Text.Trim();
                 model.WXYJ = GetChecked(cl_wxyj, "，");
 
-                model.JSZGZZL = dp_jszgzl.SelectedValue.ToString();
-                model.ZYRKXD = dp_rjxd.SelectedValue.ToString();
-                model.PTHDJ = dp_pthdj.SelectedValue.ToString();
-                model.CJQSNY = Txt_cjqsny.Text.Trim().ToString();
+                model.JSZGZZL = dp_jszgzl.SelectedValue;
+                model.ZYRKXD = dp_rjxd.SelectedValue;
+                model.PTHDJ = dp_pthdj.SelectedValue;
+                model.CJQSNY = Txt_cjqsny.Text.Trim();
                 model.RJKC = GetChecked(cl_rjkc, "，");
-                model.ZYJSZW = dp_zyjszw.SelectedValue.ToString();
-                model.SFQRZ = rl_sfqrz.SelectedValue.ToString();
+                model.ZYJSZW = dp_zyjszw.SelectedValue;
+                model.SFQRZ = rl_sfqrz.SelectedValue;
                 model.JSPXQK = GetChecked(cl_pxqk, "，");
-                model.MFSFS = dp_mfsfs.SelectedValue.ToString();
-                model.TGJS = dp_tg.SelectedValue.ToString();
+                model.MFSFS = dp_mfsfs.SelectedValue;
+                model.TGJS = dp_tg.SelectedValue;
 
                 //可添加
-                i_exist = bll.Add(model);
-                if (i_exist == true)
+                if (bll.Add(model))
                 {
                     Oblaza.Common.Function.Alert("添加成功！", this);
                 }

@@ -18,12 +18,11 @@ namespace Oblaza.Web
         protected void btn_ok_Click(object sender, EventArgs e)
         {
             Oblaza.BLL.TeacherInfo bll = new Oblaza.BLL.TeacherInfo();
-            Oblaza.Model.TeacherInfo model = new Oblaza.Model.TeacherInfo();
             //存在则转向修改页面；不存在则转向登记页面
-            bool i_exist = bll.Exists(Txt_zjh.Text.ToString());
+            bool i_exist = bll.Exists(Txt_zjh.Text);
             if (i_exist == true)
             {
-                Response.Redirect("UpdateTeacherInfo.aspx?zjh="+Txt_zjh.Text.Trim().ToString());
+                Response.Redirect("UpdateTeacherInfo.aspx?zjh="+Txt_zjh.Text.Trim());
             }
             else
             {
