@@ -16,8 +16,8 @@ namespace Oblaza.Factory
         /// </summary>
         public static ITeacherInfo CreateTeacherInfo()
         {
-            string str = AssemblyPath + ".TeacherInfo";
-            return (ITeacherInfo)Assembly.Load(AssemblyPath).CreateInstance(str);
+            string className = AssemblyPath + ".TeacherInfo";
+            return (ITeacherInfo)Assembly.Load(AssemblyPath).CreateInstance(className);
         }        
     }
 }

@@ -14,10 +14,10 @@ namespace Oblaza.Web
         {
             if (!IsPostBack)
             {
-                bingdingInfo();
+                bindingInfo();
             }
         }
-        private void bingdingInfo()
+        private void bindingInfo()
         {
             Oblaza.BLL.TeacherInfo bll = new BLL.TeacherInfo();
             Oblaza.Model.TeacherInfo model = bll.GetModel(Request.QueryString["zjh"]);
