@@ -269,7 +269,6 @@ namespace Oblaza.OleDbDAL
 					new OleDbParameter("@SFZJH", OleDbType.VarChar,255)			};
 			parameters[0].Value = SFZJH;
 
-			Oblaza.Model.TeacherInfo model=new Oblaza.Model.TeacherInfo();
 			DataTable dt = new DataTable();
             Oblaza.OleDbDAL.OleDbHelper.GetTable(strSql.ToString(), dt, parameters);
 			if(dt.Rows.Count>0)

@@ -87,7 +87,7 @@ namespace Oblaza.Web
             {
                 return temp;
             }
-            return temp.Substring(0, temp.Length - 1);
+            return temp.Substring(0, temp.Length - separator.Length);
         }
     }
 }

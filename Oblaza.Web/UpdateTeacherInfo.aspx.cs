@@ -125,7 +125,7 @@ namespace Oblaza.Web
             {
                 return temp;
             }
-            return temp.Substring(0, temp.Length - 1);
+            return temp.Substring(0, temp.Length - separator.Length);
         }
 
         public static void SetChecked(string checkstr, CheckBoxList checkList)
